@@ -375,6 +375,9 @@ namespace EVA_GUI
         {
             List<string> list = new List<string>();
             InitializeComponent();
+            gunUserControl1.SetupMainForm(this);
+            gunUserControl2.SetupMainForm(this);
+            gunUserControl3.SetupMainForm(this);
 
             txt_guiBuildNumber.Text = Assembly.GetExecutingAssembly().GetName().Version.Build.ToString();
 
@@ -398,6 +401,7 @@ namespace EVA_GUI
             try
             {
                 outputMessage = new CommandBuilder("");
+                errorlogger = new ErrorLogger(listBox1, tabControl1);
                 Coms = new Communications(errorlogger, CommandPoller, tabControl1, this);
                 UserSettings = new SerialSettings();
                 ParseComDataFile();                
@@ -425,6 +429,7 @@ namespace EVA_GUI
             {
                 int mA;
                 byte[] bytes2Send = new byte[1];
+                values[beam - 1].emCurrentSetpoint = current;
                 UserInteruptCmd = "12,";
                 CmdArgs = "";
                 foreach (GunValues val in values)
@@ -443,6 +448,50 @@ namespace EVA_GUI
             if (beam <= 3)
             {
                 beamForm.SetFilamentReadback(beam, limit);
+            }
+        }
+        #endregion
+
+
+        #region Command Parsing
+        /// <summary>
+        /// Shows an answer from the power supply (STX, checksum and ETX stripped): the command code, then its fields
+        /// </summary>
+        /// <param name="data"></param>
+        public void ParseCommand(string data)
+        {
+            if (InvokeRequired)
+            {
+                object[] parameters = new object[] { data };
+                BeginInvoke(new parseCommandDelegate(this.ParseCommand), parameters);
+            }
+            else
+            {
+                no_data_cycles = 0;
+                string[] fields = data.Split(',');
+                GunUserControl[] guns = { gunUserControl1, gunUserControl2, gunUserControl3 };
+
+                for (int gun = 1; gun <= gMaxNumOfGuns; gun++)
+                {
+                    switch (fields[0])
+                    {
+                        case PowerSupply.Commands.REQUEST_GUN_MONITOR:
+                            decimal current = (decimal)(int.Parse(fields[gun]) * gADC_mAScaleFactor);
+                            values[gun - 1].emCurrentRdbk = current;
+                            guns[gun - 1].SetEmissionCurrentReadback(current);
+                            beamForm.SetEmissionCurrentReadback(gun, current);
+                            break;
+                        case PowerSupply.Commands.REQUEST_FAULTS:
+                            guns[gun - 1].DisplayGunFault(int.Parse(fields[gun]));
+                            break;
+                        case PowerSupply.Commands.REQUEST_STATUS:
+                            //one status word a beam, a bit a status light
+                            int status = Convert.ToInt32(fields[gun], 16);
+                            for (int light = 0; light < 12; light++)
+                                beamForm.SetStatusLabel(gun, (BeamStatusLights)light, (status & (1 << light)) != 0 ? System.Drawing.Color.Red : System.Drawing.SystemColors.ControlText);
+                            break;
+                    }
+                }
             }
         }
         #endregion
@@ -479,6 +528,51 @@ namespace EVA_GUI
 
 
         #region Form Events
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            beamForm.Show(this);
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Coms.closeConnection();
+        }
+
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            About.ShowDialog(this);
+        }
+
+        private void CommandPoller_Tick(object sender, EventArgs e)
+        {
+            string[] pollRequests = { PowerSupply.Commands.REQUEST_GUN_MONITOR, PowerSupply.Commands.REQUEST_FAULTS, PowerSupply.Commands.REQUEST_STATUS };
+
+            //send a queued command, else the next request of the poll cycle
+            if (MessageQue.Count > 0)
+            {
+                Coms.Transmitter(UserSettings.ComType, (byte[])MessageQue.Dequeue());
+            }
+            else
+            {
+                Coms.Transmitter(UserSettings.ComType, outputMessage.BuildCommand(pollRequests[updateState]));
+                updateState = (updateState + 1) % pollRequests.Length;
+            }
+
+            //serial and USB answers; on Ethernet the receive thread parses them
+            string answer = Coms.Receiver(UserSettings.ComType);
+            if (answer != "")
+            {
+                ParseCommand(answer);
+            }
+
+            //If there is no data response, flag an error
+            if (++no_data_cycles >= Coms.NoDataTimeoutCycles)
+            {
+                errorlogger.WriteInfoToFile("No response from power supply");
+                no_data_cycles = 0;
+            }
+        }
 
         private void radiobtn_Rs232_CheckedChanged(object sender, EventArgs e)
         {
@@ -690,6 +784,17 @@ namespace EVA_GUI
 
                 if (buffer.Equals("ETHERNET"))
                 {
+                    UserSettings.ComType = buffer;
+
+                    //read the port number
+                    buffer = sr.ReadLine();
+                    UserSettings.Portname = buffer;
+
+                    //read the IP address
+                    buffer = sr.ReadLine();
+                    UserSettings.IPAddress = buffer;
+
+                    ComPortSelected = true;
                 }
                 else if (buffer.Equals("SERIAL"))
                 {

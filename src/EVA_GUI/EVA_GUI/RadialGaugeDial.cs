@@ -254,8 +254,11 @@ namespace EVA_GUI
             }
             dialValue = (decimal)gauge.NumericIndicators[0].Value;
             gauge.NumericIndicators[0].BackColor = System.Drawing.Color.YellowGreen;
-            gauge.CircularGauges[0].BackFrame.BackColor = gaugePrevBackColor;
-            gauge.CircularGauges[0].Scales[0].LabelStyle.TextColor = gaugePrevLblColor;
+            if (gauge.CircularGauges.Count > 0)
+            {
+                gauge.CircularGauges[0].BackFrame.BackColor = gaugePrevBackColor;
+                gauge.CircularGauges[0].Scales[0].LabelStyle.TextColor = gaugePrevLblColor;
+            }
             dialInterval = 0;
             updateDial();
             bDialSelected = false;

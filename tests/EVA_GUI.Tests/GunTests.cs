@@ -1,0 +1,111 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Dundas.Gauges.WinControl;
+using Xunit;
+
+namespace EVA_GUI.Tests
+{
+    public class GunTests
+    {
+        internal static void SaveGuns(Harness harness, int guns)
+        {
+            harness.Get<NumericUpDown>("Input_numOfGuns").Value = guns;
+            harness.Get<Button>("btn_saveGuns").PerformClick();
+        }
+
+        static void AssertTwoPanels(Harness harness)
+        {
+            Assert.True(harness.Get<GunUserControl>("gunUserControl1").Visible);
+            Assert.True(harness.Get<GunUserControl>("gunUserControl2").Visible);
+            Assert.False(harness.Get<GunUserControl>("gunUserControl3").Visible);
+            Assert.Equal("#2", Harness.Find<Label>(harness.Get<GunUserControl>("gunUserControl2"), "lbl_gunNumber").Text);
+        }
+
+        [Fact]
+        public void NumberOfGunsShowsThePanelsAndSurvivesARestart()
+        {
+            using (Harness harness = new Harness())
+            {
+                harness.Start();
+                SaveGuns(harness, 2);
+                Assert.Equal(new[] { "GUNS", "2" }, File.ReadAllLines("Guns.dat"));
+                AssertTwoPanels(harness);
+
+                harness.Form.Close();
+                harness.Start();
+                AssertTwoPanels(harness);
+            }
+        }
+
+        [Fact]
+        public void GunSetPointByArrowAndByKeyboardIsQueued()
+        {
+            using (Harness harness = new Harness())
+            {
+                MainForm form = harness.Start();
+                SaveGuns(harness, 3);
+                GunUserControl gun2 = harness.Get<GunUserControl>("gunUserControl2");
+                GaugeContainer setPoint = Harness.Find<GaugeContainer>(gun2, "gg_numEmissionSet");
+
+                Harness.Click(Harness.Find<PictureBox>(gun2, "pb_incEmissionCurrent"), 3);
+                Assert.Equal(0.3m, form.values[1].emCurrentSetpoint);
+                Assert.Equal("12,0,1,0,", harness.Queued().Last());
+
+                Harness.Type(setPoint, "250\r");
+                Assert.Equal(250m, form.values[1].emCurrentSetpoint);
+                Assert.Equal("12,0,853,0,", harness.Queued().Last());
+
+                Harness.Type(setPoint, "1500\r");
+                Assert.Equal(250m, form.values[1].emCurrentSetpoint);
+                Assert.Equal(250, setPoint.NumericIndicators[0].Value);
+            }
+        }
+
+        [Fact]
+        public void BeamWindowSetPointIsQueuedAndEachBeamShowsItsOwnValues()
+        {
+            using (Harness harness = new Harness())
+            {
+                MainForm form = harness.Start();
+                BeamForm beams = harness.Get<BeamForm>("beamForm");
+                Assert.True(beams.Visible);
+                Assert.Same(form, beams.Owner);
+                TabControl tabs = Harness.Find<TabControl>(beams, "tc_beamControl");
+                GaugeContainer dial = Harness.Find<GaugeContainer>(beams, "gg_dialEmissionCurrent");
+                GaugeContainer readback = Harness.Find<GaugeContainer>(beams, "gg_beamEmissionFdbk");
+
+                tabs.SelectedIndex = 1;
+                Harness.Type(dial, "5\r");
+                Assert.Equal("12,0,17,0,", harness.Queued().Last());
+                form.ParseCommand("62,10,20,30,");
+
+                tabs.SelectedIndex = 0;
+                Assert.Equal(0, dial.NumericIndicators[0].Value);
+                Assert.Equal(10 * form.gADC_mAScaleFactor, readback.NumericIndicators[0].Value, 6);
+                tabs.SelectedIndex = 1;
+                Assert.Equal(5, dial.NumericIndicators[0].Value);
+                Assert.Equal(20 * form.gADC_mAScaleFactor, readback.NumericIndicators[0].Value, 6);
+            }
+        }
+
+        [Fact]
+        public void AboutItemOfTheHelpMenuOpensTheAboutBox()
+        {
+            using (Harness harness = new Harness())
+            {
+                harness.Start();
+                Form shown = null;
+                Harness.Answer("About EVA_GUI", dialog =>
+                {
+                    shown = dialog;
+                    dialog.Close();
+                });
+
+                harness.Get<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick();
+
+                Assert.IsType<AboutBox1>(shown);
+            }
+        }
+    }
+}
