@@ -14,11 +14,11 @@ namespace Dundas.Gauges.WinControl
     public enum BackFrameShape { Rectangular, AutoShape, CircularN3 }
     public enum BackFrameStyle { None, Simple, Edge }
     public enum GradientType { None }
-    public enum GlassEffect { None, Simple }
-    public enum NumericIndicatorStyle { Digital7Segment, Mechanical }
-    public enum ShowSign { NegativeOnly, None }
-    public enum Placement { Inside, Outside }
-    public enum FontUnit { Percent, Default }
+    public enum GlassEffect { Simple }
+    public enum NumericIndicatorStyle { Mechanical }
+    public enum ShowSign { None }
+    public enum Placement { Outside }
+    public enum FontUnit { Default }
 
     /// <summary>Position in percent of the container.</summary>
     public class GaugeLocation

@@ -9,12 +9,7 @@ namespace NationalInstruments.UI
     {
         public Range(double minimum, double maximum)
         {
-            Minimum = minimum;
-            Maximum = maximum;
         }
-
-        public double Minimum { get; }
-        public double Maximum { get; }
     }
 
     public class WaveformPlot
