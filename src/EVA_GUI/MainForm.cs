@@ -747,6 +747,8 @@ namespace EVA_GUI
 
         private void radiobtn_USB_CheckedChanged(object sender, EventArgs e)
         {
+            if (!radiobtn_USB.Checked)
+                return;
             radiobtn_Ethernet.Checked = false;
             radiobtn_Rs232.Checked = false;
 

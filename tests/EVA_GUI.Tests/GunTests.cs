@@ -63,6 +63,39 @@ namespace EVA_GUI.Tests
         }
 
         [Fact]
+        public void KeyboardEntryIsCommittedOnlyWhenTypedAndReadWithADecimalPointInAnyCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                using (Harness harness = new Harness())
+                {
+                    MainForm form = harness.Start();
+                    SaveGuns(harness, 1);
+                    GaugeContainer setPoint = Harness.Find<GaugeContainer>(harness.Get<GunUserControl>("gunUserControl1"), "gg_numEmissionSet");
+                    Harness.Type(setPoint, "250\r");
+
+                    Harness.Type(setPoint, "7\u001b");
+                    Assert.Equal(250m, form.values[0].emCurrentSetpoint);
+                    Harness.Type(setPoint, "\r");
+                    Assert.Equal(250m, form.values[0].emCurrentSetpoint);
+                    Harness.Raise(setPoint, "OnClick", System.EventArgs.Empty);
+                    Harness.Raise(setPoint, "OnClick", System.EventArgs.Empty);
+                    Assert.Equal(250m, form.values[0].emCurrentSetpoint);
+                    Assert.Equal(250, setPoint.NumericIndicators[0].Value);
+
+                    System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                    Harness.Type(setPoint, "2.5\r");
+                    Assert.Equal(2.5m, form.values[0].emCurrentSetpoint);
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void BeamWindowSetPointIsQueuedAndEachBeamShowsItsOwnValues()
         {
             using (Harness harness = new Harness())
@@ -86,6 +119,8 @@ namespace EVA_GUI.Tests
                 tabs.SelectedIndex = 1;
                 Assert.Equal(5, dial.NumericIndicators[0].Value);
                 Assert.Equal(20 * form.gADC_mAScaleFactor, readback.NumericIndicators[0].Value, 6);
+                Assert.Equal(System.Drawing.Color.Black, dial.CircularGauges[0].BackFrame.BackColor);
+                Assert.Equal(System.Drawing.Color.WhiteSmoke, dial.CircularGauges[0].Scales[0].LabelStyle.TextColor);
             }
         }
 

@@ -33,11 +33,17 @@ namespace EVA_GUI.Tests
                 harness.Get<ListBox>("list_Rs232_1").SelectedIndex = 0;
                 Assert.False(harness.Get<ListBox>("list_Baudrate").Enabled);
 
+                File.Move(pty.Port, pty.Port + "x");
+                Harness.Answer("", dialog => dialog.Controls.OfType<Button>().Single().PerformClick());
+                ChooseSerial(harness, pty.Port);
+                File.Move(pty.Port + "x", pty.Port);
                 ChooseSerial(harness, pty.Port);
                 Assert.Equal(new[] { "SERIAL", pty.Port, "115200", "8", "NONE", "One" }, File.ReadAllLines("ComType.dat"));
                 Assert.True(harness.Get<Timer>("CommandPoller").Enabled);
                 harness.Tick();
-                Assert.Equal("62,", Harness.Payload(pty.Read(), true));
+                System.Threading.Tasks.Task<byte[]> sent = System.Threading.Tasks.Task.Run(() => pty.Read());
+                Assert.True(sent.Wait(5000));
+                Assert.Equal("62,", Harness.Payload(sent.Result, true));
             }
         }
 
@@ -56,6 +62,8 @@ namespace EVA_GUI.Tests
                     supply.GetStream().Write(answer, 0, answer.Length);
                     Label fault = Harness.Find<Label>(harness.Get<GunUserControl>("gunUserControl1"), "lbl_fault");
                     Harness.Until(() => fault.Text == "Faulted");
+                    supply.Client.Shutdown(SocketShutdown.Send);
+                    Assert.True(Harness.Get<System.Threading.Thread>(harness.Get<Communications>("Coms"), "recThread").Join(5000));
 
                     harness.Form.Close();
                     supply.ReceiveTimeout = 5000;
@@ -77,6 +85,10 @@ namespace EVA_GUI.Tests
 
                 Assert.Equal(new[] { "USB" }, File.ReadAllLines("ComType.dat"));
                 Assert.True(harness.Get<Timer>("CommandPoller").Enabled);
+
+                File.Delete("ComType.dat");
+                harness.Get<RadioButton>("radiobtn_Rs232").Checked = true;
+                Assert.False(File.Exists("ComType.dat"));
             }
         }
 

@@ -5,6 +5,7 @@ namespace EVA_GUI
     using Dundas.Gauges.WinControl;
     using System.Windows.Forms;
     using System.Drawing;
+    using System.Globalization;
 
     //:ns=EVA_GUI:file=RadialGaugeDial.cs:
     class RadialGaugeDial
@@ -171,6 +172,7 @@ namespace EVA_GUI
                 switch ((int)e.KeyChar)
                 {
                     case 27:
+                        gauge.NumericIndicators[0].Value = (double)dialValue;
                         Unselect();
                         scratchPad = "";
                         decInput = false;
@@ -179,7 +181,7 @@ namespace EVA_GUI
                         try
                         {
                             scratchPad += e.KeyChar.ToString();
-                            gauge.NumericIndicators[0].Value = double.Parse(scratchPad);
+                            gauge.NumericIndicators[0].Value = double.Parse(scratchPad, CultureInfo.InvariantCulture);
                         }
                         catch
                         {
@@ -207,11 +209,11 @@ namespace EVA_GUI
                             try
                             {
                                 if(!decInput)
-                                    gauge.NumericIndicators[0].Value = double.Parse(scratchPad);
+                                    gauge.NumericIndicators[0].Value = double.Parse(scratchPad, CultureInfo.InvariantCulture);
                                 else
                                 {
                                     int intVal = (int)dialValue;
-                                    gauge.NumericIndicators[0].Value = intVal + double.Parse("0."+scratchPad);
+                                    gauge.NumericIndicators[0].Value = intVal + double.Parse("0."+scratchPad, CultureInfo.InvariantCulture);
                                 }
                             }
                             catch{
@@ -220,6 +222,8 @@ namespace EVA_GUI
                         }
                         break;
                     case 13:
+                        if (scratchPad == "")
+                            gauge.NumericIndicators[0].Value = (double)dialValue;
                         decInput = false;
                         scratchPad = "";
                         Unselect();
@@ -236,12 +240,20 @@ namespace EVA_GUI
                 gauge.NumericIndicators[0].ShowLeadingZeros = false;
                 gauge.NumericIndicators[0].BackColor = Color.OliveDrab;
 
+                if (gauge.CircularGauges.Count > 0)
+                {
+                    gaugePrevBackColor = gauge.CircularGauges[0].BackFrame.BackColor;
+                    gaugePrevLblColor = gauge.CircularGauges[0].Scales[0].LabelStyle.TextColor;
+                }
+
                 currentValue = gauge.NumericIndicators[0].Value;
                 gauge.NumericIndicators[0].Value = 0;
                 bDialSelected = true;
             }
             else
             {
+                if (scratchPad == "")
+                    gauge.NumericIndicators[0].Value = (double)dialValue;
                 Unselect();
             }
         }

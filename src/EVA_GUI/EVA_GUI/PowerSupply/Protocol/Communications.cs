@@ -112,6 +112,7 @@ namespace EVA_GUI
                         serialPort1.Close();
                     }
                     serialPort1.Open();
+                    serialOpenFailed = false;
                 }
                 catch (Exception ex)
                 {
@@ -367,6 +368,8 @@ namespace EVA_GUI
                     {
 
                         int numBytes = m_socClient.Receive(InputBytes);
+                        if (numBytes == 0)
+                            break; // the supply has closed the link
 
                         interpBuff.add(InputBytes, numBytes);
 
