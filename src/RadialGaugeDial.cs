@@ -7,7 +7,6 @@ namespace EVA_GUI
     using System.Drawing;
     using System.Globalization;
 
-    //:ns=EVA_GUI:file=RadialGaugeDial.cs:
     class RadialGaugeDial
     {
         #region Delegates and Events

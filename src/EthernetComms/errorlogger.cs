@@ -4,7 +4,6 @@ namespace EVA_GUI
     using System.Windows.Forms;
     using System.IO;//for StreamWriter
 
-    //:ns=EVA_GUI:file=errorlogger.cs:
     class ErrorLogger
     {
         #region Delegates

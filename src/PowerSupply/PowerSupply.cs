@@ -2,7 +2,6 @@ namespace EVA_GUI
 {
     using System;
 
-    //:ns=EVA_GUI:file=PowerSupply.cs:
     internal class PowerSupply
     {
         #region Nested type: Characteristics

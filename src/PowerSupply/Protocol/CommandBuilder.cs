@@ -6,7 +6,6 @@ namespace EVA_GUI
     using EVA_GUI.Properties;
     using Assembly = System.Reflection.Assembly;
 
-    //:ns=EVA_GUI:file=CommandBuilder.cs:
     class CommandBuilder
     {
         #region Instantiation

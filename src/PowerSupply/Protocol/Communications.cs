@@ -10,7 +10,6 @@ namespace EVA_GUI
     using System.Threading;
     using System.Text;
 
-    //:ns=EVA_GUI:file=Communications.cs:
     class Communications
     {
         #region Fields
