@@ -10,15 +10,15 @@ namespace EVA_GUI
     {
         public BeamValues[] values;
         Label[] statusLabels = new Label[12];
-        readonly int beamNumber;
+        readonly int numOfBeams;
         bool bValuesChanging = false;
         readonly MainForm mainForm = null;
 
-        public BeamForm(int _beamNumber, MainForm _main)
+        public BeamForm(int _numOfBeams, MainForm _main)
         {
-            beamNumber = _beamNumber;
+            numOfBeams = _numOfBeams;
             mainForm = _main;
-            values = new BeamValues[beamNumber];
+            values = new BeamValues[numOfBeams];
 
             InitializeComponent();
 
@@ -33,7 +33,7 @@ namespace EVA_GUI
             rgd_emCurrent.LargeInterval = .1m;
             rgd_emCurrent.DecimalPlaces = 2;
 
-            for (int i = 1; i < beamNumber; i++)
+            for (int i = 1; i < numOfBeams; i++)
             {
                 tc_beamControl.TabPages.Add("Beam #" + (i + 1));
             }
@@ -51,7 +51,7 @@ namespace EVA_GUI
             statusLabels[10] = lbl_fault2;
             statusLabels[11] = lbl_overTemp;
 
-            for (int i = 0; i < beamNumber; i++)
+            for (int i = 0; i < numOfBeams; i++)
             {
                 values[i].statusLights = new Color[12];
                 for (int j = 0; j < 12; j++) 
@@ -147,7 +147,7 @@ namespace EVA_GUI
 
         public void SetEmissionCurrentReadback(int beam, decimal current)
         {
-            if (beam <= beamNumber)
+            if (beam <= numOfBeams)
             {
                 values[beam - 1].emCurrentRdbk = current;
                 if (beam - 1 == tc_beamControl.SelectedIndex)
@@ -159,7 +159,7 @@ namespace EVA_GUI
 
         public void SetFilamentReadback(int beam, decimal current)
         {
-            if (beam <= beamNumber)
+            if (beam <= numOfBeams)
             {
                 values[beam - 1].filRdbk = current;
                 if (beam - 1 == tc_beamControl.SelectedIndex)
@@ -171,7 +171,7 @@ namespace EVA_GUI
 
         public void SetStatusLabel(int beam, BeamStatusLights light, Color color)
         {
-            if (beam <= beamNumber)
+            if (beam <= numOfBeams)
             {
                 values[beam - 1].statusLights[(int)light] = color;
                 if (beam - 1 == tc_beamControl.SelectedIndex)

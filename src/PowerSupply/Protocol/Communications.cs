@@ -16,7 +16,7 @@ namespace EVA_GUI
         SerialPort serialPort1;
         UsbPort usbComms;
 
-        ErrorLogger LoggingFile;
+        ErrorLogger errorlogger;
         System.Windows.Forms.Timer Poller;
         Socket m_socClient;
 
@@ -43,7 +43,7 @@ namespace EVA_GUI
         #region Instantiation
         public Communications(ErrorLogger comerrors, System.Windows.Forms.Timer iPoller, TabControl iTabs, MainForm iMain)
         {
-            LoggingFile = comerrors;
+            errorlogger = comerrors;
             Poller = iPoller;
             Tabs = iTabs;
             mForm = iMain;
