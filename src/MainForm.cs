@@ -387,11 +387,6 @@ namespace EVA_GUI
             //disable config@zero display control
             tabControl1.TabPages.Remove(tabPage1);
 
-            //get ports available to use
-            //  the serial port name array
-            string[] ports = SerialPort.GetPortNames();
-            int numberofports = ports.Length;
-
             //build the list of graphs to be shown
             list.Add("kv Monitor");
             list.Add("mA Monitor");
@@ -428,7 +423,7 @@ namespace EVA_GUI
             if (beam <= 3)
             {
                 int mA;
-                byte[] bytes2Send = new byte[1];
+                byte[] bytes2Send;
                 values[beam - 1].emCurrentSetpoint = current;
                 UserInteruptCmd = "12,";
                 CmdArgs = "";
@@ -584,7 +579,7 @@ namespace EVA_GUI
             list_Rs232_1.Items.Add("Select a Com port");
 
             for (int i = 0; i < numberofports; i++)
-                list_Rs232_1.Items.Add(ports.GetValue(i));
+                list_Rs232_1.Items.Add(ports[i]);
 
             // show list of available port names
             list_Rs232_1.Enabled = true;

@@ -62,7 +62,7 @@ namespace EVA_GUI
 					{
 						if (buffer[i] == PowerSupply.ProtocolType.EndChar)
 						{	// remove the data
-							temp = new byte[(int)PowerSupply.ProtocolType.InBufferSize];
+							temp = new byte[PowerSupply.ProtocolType.InBufferSize];
 							Array.Copy(buffer, start, temp, 0, i + 1 - start);
 							start = i + 1;
 

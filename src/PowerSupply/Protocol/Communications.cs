@@ -176,7 +176,7 @@ namespace EVA_GUI
                     if (m_socClient.Connected)
                     {
                         numBytes = LocateEndOfCommand(command);
-                        int bytesSent = m_socClient.Send(command, numBytes, SocketFlags.Partial);
+                        m_socClient.Send(command, numBytes, SocketFlags.Partial);
                     }
                 }
                 catch (SocketException ex)
@@ -206,10 +206,7 @@ namespace EVA_GUI
             int endcmd = 0;
 
             byte[] ReceiveData = new byte[PowerSupply.ProtocolType.InBufferSize];
-            char[] BufferReceiveData = comsencoder.GetChars(ReceiveData);
-
-            bool isMessageValid;
-            string stripdata = "";
+            char[] BufferReceiveData;
 
             int i;
 
@@ -262,9 +259,7 @@ namespace EVA_GUI
             {
                 if (MessageIntegrity(BufferReceiveData, endcmd) || endcmd == 0)
                 {
-                    stripdata = "";
-                    stripdata = StripCommand(BufferReceiveData, HardwareUsed);
-                    return stripdata;
+                    return StripCommand(BufferReceiveData, HardwareUsed);
                 }
             }
 
@@ -301,7 +296,7 @@ namespace EVA_GUI
 
             for (i = 1; i < checksumlocation; i++)
             {
-                savedcheck = (int)(savedcheck + Data[i]);
+                savedcheck = savedcheck + Data[i];
 
                 if (i >= PowerSupply.ProtocolType.InBufferSize)
                     return false;
@@ -379,7 +374,6 @@ namespace EVA_GUI
                             {
                                 BufferReceiveData = comsencoder.GetChars(tempBytes);
 
-                                stripdata = "";
                                 stripdata = StripCommand(BufferReceiveData, m_hardwareType);
 
                                 if (stripdata != "")
