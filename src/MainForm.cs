@@ -406,7 +406,7 @@ namespace EVA_GUI
             {
                 MessageBox.Show(e.ToString());
             }
-            beamForm = new BeamForm(3, this);
+            beamForm = new BeamForm(gMaxNumOfGuns, this);
             values = new GunValues[gMaxNumOfGuns];
             
         }
@@ -420,12 +420,12 @@ namespace EVA_GUI
         #region User Information
         public void SetBeamEmissionCurrent(int beam, decimal current)
         {
-            if (beam <= 3)
+            if (beam <= gMaxNumOfGuns)
             {
                 int mA;
                 byte[] bytes2Send;
                 values[beam - 1].emCurrentSetpoint = current;
-                UserInteruptCmd = "12,";
+                UserInteruptCmd = PowerSupply.Commands.PROG_GUN_SETPOINT + PowerSupply.ProtocolType.Seperator;
                 CmdArgs = "";
                 foreach (GunValues val in values)
                 {
@@ -440,7 +440,7 @@ namespace EVA_GUI
 
         public void SetBeamFilamentLimit(int beam, decimal limit)
         {
-            if (beam <= 3)
+            if (beam <= gMaxNumOfGuns)
             {
                 beamForm.SetFilamentReadback(beam, limit);
             }
