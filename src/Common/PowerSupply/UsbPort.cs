@@ -27,7 +27,7 @@ public class UsbPort
 		{
 			string data = null;
 			// convert byte to string, send through usb
-			for (int i = offset; i < count; i++)
+			for (int i = offset; i < offset + count; i++)
 				data += Convert.ToChar(buffer[i]);
 
 			try
@@ -59,6 +59,7 @@ public class UsbPort
 			catch
 			{
 				// connection to usb port is lost, reestablish communication with usb port
+				buffSize = 0;
 				usbConnect();
 			}
 			// return the size of the buffer
