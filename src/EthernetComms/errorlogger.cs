@@ -51,9 +51,15 @@ namespace EVA_GUI
                 else
                 {
                     LoggingFile = new StreamWriter("data_log.txt", true);
-                    LoggingFile.WriteLine(ErrorMessage + " " + DateTime.Now.ToString());
-                    errorlistboxform.Items.Add(ErrorMessage + " " + DateTime.Now.ToString());
-                    LoggingFile.Close();
+                    try
+                    {
+                        LoggingFile.WriteLine(ErrorMessage + " " + DateTime.Now.ToString());
+                        errorlistboxform.Items.Add(ErrorMessage + " " + DateTime.Now.ToString());
+                    }
+                    finally
+                    {
+                        LoggingFile.Close();
+                    }
                     tabcontroler.SelectTab(2);
 
                 }
