@@ -395,12 +395,12 @@ namespace EVA_GUI
 
             try
             {
+                About = new AboutBox1();
                 outputMessage = new CommandBuilder("");
                 errorlogger = new ErrorLogger(listBox1, tabControl1);
                 Coms = new Communications(errorlogger, CommandPoller, tabControl1, this);
                 UserSettings = new SerialSettings();
                 ParseComDataFile();                
-                About = new AboutBox1();
             }
             catch (Exception e)
             {
@@ -774,122 +774,129 @@ namespace EVA_GUI
         {
             if (File.Exists("ComType.dat"))
             {
-                StreamReader sr = new StreamReader(new FileStream("ComType.dat", FileMode.Open));
-
-                //read the port type
-                string buffer = sr.ReadLine();
-
-                if (buffer.Equals("ETHERNET"))
+                using (StreamReader sr = new StreamReader(new FileStream("ComType.dat", FileMode.Open)))
                 {
-                    UserSettings.ComType = buffer;
+                    //read the port type
+                    string buffer = sr.ReadLine();
 
-                    //read the port number
-                    buffer = sr.ReadLine();
-                    UserSettings.Portname = buffer;
+                    if (buffer.Equals("ETHERNET"))
+                    {
+                        UserSettings.ComType = buffer;
 
-                    //read the IP address
-                    buffer = sr.ReadLine();
-                    UserSettings.IPAddress = buffer;
+                        //read the port number
+                        buffer = sr.ReadLine();
+                        UserSettings.Portname = buffer;
 
-                    ComPortSelected = true;
-                }
-                else if (buffer.Equals("SERIAL"))
-                {
-                    UserSettings.ComType = buffer;
+                        //read the IP address
+                        buffer = sr.ReadLine();
+                        UserSettings.IPAddress = buffer;
 
-                    //read serial port name
-                    buffer = sr.ReadLine();
-                    UserSettings.Portname = buffer;
+                        ComPortSelected = true;
+                    }
+                    else if (buffer.Equals("SERIAL"))
+                    {
+                        UserSettings.ComType = buffer;
 
-                    //read the boud
-                    buffer = sr.ReadLine();
-                    UserSettings.baud = buffer;
+                        //read serial port name
+                        buffer = sr.ReadLine();
+                        UserSettings.Portname = buffer;
 
-                    //read databits
-                    buffer = sr.ReadLine();
-                    UserSettings.dataBits = buffer;
+                        //read the boud
+                        buffer = sr.ReadLine();
+                        UserSettings.baud = buffer;
 
-                    //read parity
-                    buffer = sr.ReadLine();
-                    UserSettings.parity = buffer;
+                        //read databits
+                        buffer = sr.ReadLine();
+                        UserSettings.dataBits = buffer;
 
-                    //read stop bits
-                    buffer = sr.ReadLine();
-                    UserSettings.stopBits = buffer;
+                        //read parity
+                        buffer = sr.ReadLine();
+                        UserSettings.parity = buffer;
 
-                    ComPortSelected = true;
-                }
-                else
-                {
-                    tabControl1.SelectedTab = tabPage3;
+                        //read stop bits
+                        buffer = sr.ReadLine();
+                        UserSettings.stopBits = buffer;
+
+                        ComPortSelected = true;
+                    }
+                    else if (buffer.Equals("USB"))
+                    {
+                        UserSettings.ComType = buffer;
+                        ComPortSelected = true;
+                    }
+                    else
+                    {
+                        tabControl1.SelectedTab = tabPage3;
+                        sr.Close();
+                        return;
+                    }
+
+
+                    DialogResult result = MessageBox.Show("Attempt to use previously saved settings?", "Communication settings",
+                        MessageBoxButtons.YesNo);
+                    if (result == DialogResult.Yes)
+                    {
+                        //open the serial port
+                        Coms.OpenComLink(UserSettings.ComType, UserSettings.baud, UserSettings.Portname, UserSettings.parity, UserSettings.stopBits, UserSettings.dataBits, UserSettings.IPAddress);
+
+                        //done
+
+                        CommandPoller.Interval = 125;
+                        CommandPoller.Enabled = true;
+                    }
+                    else
+                    {
+                        tabControl1.SelectedTab = tabPage3;
+                    }
+                    //close stream when done
                     sr.Close();
-                    return;
                 }
-
-
-                DialogResult result = MessageBox.Show("Attempt to use previously saved settings?", "Communication settings",
-                    MessageBoxButtons.YesNo);
-                if (result == DialogResult.Yes)
-                {
-                    //open the serial port
-                    Coms.OpenComLink(UserSettings.ComType, UserSettings.baud, UserSettings.Portname, UserSettings.parity, UserSettings.stopBits, UserSettings.dataBits, UserSettings.IPAddress);
-
-                    //done
-
-                    CommandPoller.Interval = 125;
-                    CommandPoller.Enabled = true;
-                }
-                else
-                {
-                    tabControl1.SelectedTab = tabPage3;
-                }
-                //close stream when done
-                sr.Close();
             }
 
             //**************************************************Check for gun # data file to load************************
             if (File.Exists("Guns.dat"))
             {
-                StreamReader sr2 = new StreamReader(new FileStream("Guns.dat", FileMode.Open));
-
-                //read the file header
-                string buffer2 = sr2.ReadLine();
-                if (buffer2.Equals("GUNS"))
+                using (StreamReader sr2 = new StreamReader(new FileStream("Guns.dat", FileMode.Open)))
                 {
-                    //read the number of guns
-                    buffer2 = sr2.ReadLine();
-                    gNumOfGuns = Int32.Parse(buffer2);
-                    Input_numOfGuns.Value = gNumOfGuns;
-
-                    //hide gun display objects
-                    for (int i = 0; i <= gNumOfGuns; i++)
+                    //read the file header
+                    string buffer2 = sr2.ReadLine();
+                    if (buffer2.Equals("GUNS"))
                     {
-                        if (i == 1)
+                        //read the number of guns
+                        buffer2 = sr2.ReadLine();
+                        gNumOfGuns = Int32.Parse(buffer2);
+                        Input_numOfGuns.Value = gNumOfGuns;
+
+                        //hide gun display objects
+                        for (int i = 0; i <= gNumOfGuns; i++)
                         {
-                            gunUserControl1.Visible = true;
-                            gunUserControl1.DisplayGunNumber(1);
-                        }
-                        else if (i == 2)
-                        {
-                            gunUserControl2.Visible = true;
-                            gunUserControl2.DisplayGunNumber(2);
-                        }
-                        else if (i == 3)
-                        {
-                            gunUserControl3.Visible = true;
-                            gunUserControl3.DisplayGunNumber(3);
-                        }
-                        else
-                        {
-                            gunUserControl1.Visible = false;
-                            gunUserControl2.Visible = false;
-                            gunUserControl3.Visible = false;
+                            if (i == 1)
+                            {
+                                gunUserControl1.Visible = true;
+                                gunUserControl1.DisplayGunNumber(1);
+                            }
+                            else if (i == 2)
+                            {
+                                gunUserControl2.Visible = true;
+                                gunUserControl2.DisplayGunNumber(2);
+                            }
+                            else if (i == 3)
+                            {
+                                gunUserControl3.Visible = true;
+                                gunUserControl3.DisplayGunNumber(3);
+                            }
+                            else
+                            {
+                                gunUserControl1.Visible = false;
+                                gunUserControl2.Visible = false;
+                                gunUserControl3.Visible = false;
+                            }
                         }
                     }
-                }
 
-                //close stream when done
-                sr2.Close();
+                    //close stream when done
+                    sr2.Close();
+                }
             }
 
 

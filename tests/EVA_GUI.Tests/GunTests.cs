@@ -27,6 +27,8 @@ namespace EVA_GUI.Tests
         {
             using (Harness harness = new Harness())
             {
+                File.WriteAllLines("Guns.dat", new[] { "GUNS", "two" });
+                Harness.Answer("", dialog => dialog.Controls.OfType<Button>().Single().PerformClick());
                 harness.Start();
                 SaveGuns(harness, 2);
                 Assert.Equal(new[] { "GUNS", "2" }, File.ReadAllLines("Guns.dat"));
@@ -129,6 +131,8 @@ namespace EVA_GUI.Tests
         {
             using (Harness harness = new Harness())
             {
+                File.WriteAllText("ComType.dat", "");
+                Harness.Answer("", dialog => dialog.Controls.OfType<Button>().Single().PerformClick());
                 harness.Start();
                 Form shown = null;
                 Harness.Answer("About EVA_GUI", dialog =>

@@ -80,10 +80,17 @@ namespace EVA_GUI.Tests
         {
             using (Harness harness = new Harness())
             {
+                File.WriteAllText("ComType.dat", "");
+                Harness.Answer("", dialog => dialog.Controls.OfType<Button>().Single().PerformClick());
                 harness.Start();
                 harness.Get<RadioButton>("radiobtn_USB").Checked = true;
 
                 Assert.Equal(new[] { "USB" }, File.ReadAllLines("ComType.dat"));
+                Assert.True(harness.Get<Timer>("CommandPoller").Enabled);
+
+                harness.Form.Close();
+                Harness.Answer("Communication settings", dialog => dialog.Controls.OfType<Button>().Single(button => button.Text == "Yes").PerformClick());
+                harness.Start();
                 Assert.True(harness.Get<Timer>("CommandPoller").Enabled);
 
                 File.Delete("ComType.dat");
