@@ -55,8 +55,13 @@ namespace EVA_GUI.Tests
             using (Harness harness = new Harness())
             {
                 harness.Start();
+                using (TcpClient first = PollerTests.OpenEthernet(harness, listener))
                 using (TcpClient supply = PollerTests.OpenEthernet(harness, listener))
                 {
+                    first.ReceiveTimeout = 5000;
+                    while (first.GetStream().Read(new byte[64], 0, 64) > 0)
+                    {
+                    }
                     Assert.Equal(new[] { "ETHERNET", ((IPEndPoint)listener.LocalEndpoint).Port.ToString(), "127.0.0.1" }, File.ReadAllLines("ComType.dat"));
                     byte[] answer = Harness.Frame("68,1,0,0,");
                     supply.GetStream().Write(answer, 0, answer.Length);

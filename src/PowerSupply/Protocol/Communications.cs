@@ -59,8 +59,8 @@ namespace EVA_GUI
                 if (m_socClient.Connected)
                 {
                     recThread.Abort();
-                    m_socClient.Close();
                 }
+                m_socClient.Close();
             }
             else if (serialPort1 != null)
             {
@@ -127,6 +127,8 @@ namespace EVA_GUI
             }
             if (HardwareType == "ETHERNET")
             {
+                if (m_socClient != null)
+                    closeConnection();
                 m_socClient = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
                 System.Net.IPAddress ipAddress = System.Net.IPAddress.Parse(IPAddress);
                 IPEndPoint remoteEndPoint = new IPEndPoint(ipAddress, int.Parse(portname));
